@@ -38,7 +38,7 @@ namespace DaldaDor
         /// </summary>
         static List<(string NewName, string OldName)> collectionArray = new List<(string, string)>();
 
-        string linkUrl = "https://links.example/links.txt";
+        string linkUrl = Environment.GetEnvironmentVariable("DALDADOR_LINK_URL") ?? "https://links.example/links.txt";
         /// <summary>
         /// form2 stays on screen while the thread is blocked for two seconds, before any control of
         /// this form exists.
