@@ -9,6 +9,14 @@ namespace DaldaDor
             InitializeComponent();
         }
 
+        protected override void SetVisibleCore(bool value)
+        {
+            base.SetVisibleCore(value);
+            // Form1 blocks its thread while the splash is up, so the splash is painted as soon as
+            // it is shown.
+            if (value) Application.DoEvents();
+        }
+
         /// <summary>
         /// One asset to replace: AssetName inside ResourcesFile (itself inside Unity3DBundle when
         /// that is set) gets the embedded payload "DaldaDor." + RawDatFile. With isReqPathID the
