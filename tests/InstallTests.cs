@@ -112,6 +112,21 @@ namespace DaldaDor.Tests
                     "Updater.exe", "installer.exe", "game/game.exe");
                 Assert.Equal(Path.Combine(root, "game"), Find(root));
 
+                // Otherwise the user picks the launcher; cancelling gives null.
+                root = Ui.Folder("a/one.exe", "b/two.exe");
+                string pick = Path.Combine(root, "b", "two.exe");
+                Ui.Answer(form, dialog =>
+                {
+                    if (pick == null) return DialogResult.Cancel;
+                    var picker = Ui.Picker<OpenFileDialog>(dialog);
+                    Ui.Get<ComboBox>(picker, "fileNameComboBox").Text = pick;
+                    ((Button)dialog.AcceptButton).PerformClick();
+                    return DialogResult.OK;
+                });
+                Assert.Equal(Path.Combine(root, "b"), Find(root));
+                pick = null;
+                Assert.Null(Find(root));
+
                 // A missing folder, a folder without an exe, and an exe three levels down give null.
                 Assert.Null(Find(Path.Combine(root, "missing")));
                 Assert.Null(Find(Ui.Folder("readme.txt")));

@@ -155,8 +155,17 @@ namespace DaldaDor.Tests
             return root;
         }
 
-        public static T Get<T>(object target, string field) =>
-            (T)target.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(target);
+        /// <summary>The picker (FolderBrowserDialog, OpenFileDialog) behind a modal window.</summary>
+        public static T Picker<T>(Form dialog) => Get<T>(dialog, "owner");
+
+        public static T Get<T>(object target, string field)
+        {
+            for (Type type = target.GetType(); ; type = type.BaseType)
+            {
+                var info = type.GetField(field, BindingFlags.Instance | BindingFlags.NonPublic);
+                if (info != null) return (T)info.GetValue(target);
+            }
+        }
 
         public static object Call(object target, string method, params object[] args) =>
             (target as Type ?? target.GetType()).GetMethod(method, BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic)

@@ -1,6 +1,5 @@
 using System.Drawing;
 using System.Linq;
-using System.Reflection;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using Xunit;
@@ -46,8 +45,7 @@ namespace DaldaDor.Tests
                 DialogResult answer = DialogResult.OK;
                 Ui.Answer(form, dialog =>
                 {
-                    var picker = (FolderBrowserDialog)dialog.GetType().GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog);
-                    picker.SelectedPath = picked;
+                    Ui.Picker<FolderBrowserDialog>(dialog).SelectedPath = picked;
                     return answer;
                 });
 
