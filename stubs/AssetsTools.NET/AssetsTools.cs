@@ -25,9 +25,9 @@ namespace AssetsTools.NET
 
     public class ContentReplacerFromBuffer
     {
-        public ContentReplacerFromBuffer(byte[] buffer) => Buffer = buffer;
-
-        public byte[] Buffer { get; }
+        public ContentReplacerFromBuffer(byte[] buffer)
+        {
+        }
     }
 
     public class AssetFileInfo
