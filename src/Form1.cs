@@ -836,7 +836,7 @@ namespace DaldaDor
                                     // Replacement işlemleri (**)
                                     foreach (AssetReplaceInfo ari in group)
                                     {
-                                        string _PathIdValue = "";
+                                        string pathIdValue = "";
                                        
                                         if (ari.isReqPathID)
                                         {
@@ -844,7 +844,7 @@ namespace DaldaDor
                                             // read line pathIdLineNum. A failed download gives "",
                                             // and the lookup then matches by name.
                                             string? lineText = await GetLinks(linkUrl, ari.pathIdLineNum);
-                                            _PathIdValue = lineText ?? "";
+                                            pathIdValue = lineText ?? "";
                                         }
 
                                   
@@ -886,7 +886,7 @@ namespace DaldaDor
 
                                         if (ari.isReqPathID == true)
                                         {
-                                            info = FindByNameScan(am, assetsInst, new[] { ari.AssetName },  _PathIdValue, ari.AssetName);
+                                            info = FindByNameScan(am, assetsInst, new[] { ari.AssetName },  pathIdValue, ari.AssetName);
                                         }
                                         else
                                         {
@@ -964,12 +964,12 @@ namespace DaldaDor
                                 // Replacement işlemleri (***)
                                 foreach (AssetReplaceInfo ari in group)
                                 {
-                                    string _PathIdValue = "";
+                                    string pathIdValue = "";
                                    
                                     if (ari.isReqPathID)
                                     {
                                         string? lineText = await GetLinks(linkUrl, ari.pathIdLineNum);
-                                        _PathIdValue = lineText ?? "";
+                                        pathIdValue = lineText ?? "";
                                     }
                                     
 
@@ -1004,7 +1004,7 @@ namespace DaldaDor
 
                                     if (ari.isReqPathID == true)
                                     {
-                                        info = FindByNameScan(am, assetsInst, new[] { ari.AssetName },  _PathIdValue, ari.AssetName);
+                                        info = FindByNameScan(am, assetsInst, new[] { ari.AssetName },  pathIdValue, ari.AssetName);
                                     }
                                     else
                                     {
@@ -1097,15 +1097,15 @@ namespace DaldaDor
         }
 
         /// <summary>
-        /// With a pathIdGet that parses as a long, names is ignored and the asset with that path id
-        /// is returned whenever it exists, even if its m_Name differs from pathIdText. Null comes
+        /// With a pathIdValue that parses as a long, names is ignored and the asset with that path id
+        /// is returned whenever it exists, even if its m_Name differs from assetName. Null comes
         /// back only if the id is absent or reading its fields throws. An empty or non-numeric
-        /// pathIdGet falls through to the name scan.
+        /// pathIdValue falls through to the name scan.
         /// </summary>
-        private static AssetFileInfo? FindByNameScan(AssetsManager am, AssetsFileInstance inst, IEnumerable<string> names, string pathIdGet, string pathIdText)
+        private static AssetFileInfo? FindByNameScan(AssetsManager am, AssetsFileInstance inst, IEnumerable<string> names, string pathIdValue, string assetName)
         {
             
-            if (!string.IsNullOrEmpty(pathIdGet) && long.TryParse(pathIdGet, out long pathId))
+            if (!string.IsNullOrEmpty(pathIdValue) && long.TryParse(pathIdValue, out long pathId))
             {
                 var directInfo = inst.file.GetAssetInfo(pathId);
                 if (directInfo == null)
@@ -1117,7 +1117,7 @@ namespace DaldaDor
                     if (HasField(directBase, "m_Name"))
                     {
                         string directName = Normalize(directBase["m_Name"].AsString);
-                        string expectedName = Normalize(pathIdText);
+                        string expectedName = Normalize(assetName);
 
                         if (string.Equals(directName, expectedName, StringComparison.OrdinalIgnoreCase) ||
                             string.Equals(directName + ".asset", expectedName, StringComparison.OrdinalIgnoreCase))
