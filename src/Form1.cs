@@ -36,7 +36,7 @@ namespace DaldaDor
         /// Pairs of (NewName, OldName). An output whose stripped resource name equals OldName is
         /// renamed in Downloader2.
         /// </summary>
-        static List<(string NewName, string OldName)> collectionArray = new List<(string, string)>();
+        static List<(string NewName, string OldName)> renamePairs = new List<(string, string)>();
 
         string linkUrl = Environment.GetEnvironmentVariable("DALDADOR_LINK_URL") ?? "https://links.example/links.txt";
         /// <summary>
@@ -360,7 +360,7 @@ namespace DaldaDor
                 "DaldaDor.winmm.dll",
                 "DaldaDor.SolmevoTRFont.gfx"
             };
-            Downloader2(resources, collectionArray);
+            Downloader2(resources, renamePairs);
         }
 
         private  void epicButton_Click(object sender, EventArgs e)
@@ -523,7 +523,7 @@ namespace DaldaDor
         /// confirms. A resource that fails is reported and skipped. The completion message and
         /// links 5–7 appear only when every resource succeeded.
         /// </summary>
-        private async void Downloader2(string[] resourceNames, List<(string NewName, string OldName)> collectionArray, bool isBase64Encoded = false, bool showEndMessage = true)
+        private async void Downloader2(string[] resourceNames, List<(string NewName, string OldName)> renamePairs, bool isBase64Encoded = false, bool showEndMessage = true)
         {
             string hedefKlasor = HedefKlasoruBul(dosyakonumu.Text);
 
@@ -598,9 +598,9 @@ namespace DaldaDor
                         outputFileName = Path.Combine(hedefKlasor, cleanedResourceName);
                     }
 
-                    if (collectionArray != null && collectionArray.Count > 0)
+                    if (renamePairs != null && renamePairs.Count > 0)
                     {
-                        var match = collectionArray.FirstOrDefault(s => s.OldName == cleanedResourceName);
+                        var match = renamePairs.FirstOrDefault(s => s.OldName == cleanedResourceName);
 
                         if (!string.IsNullOrEmpty(match.NewName) && !string.IsNullOrEmpty(match.OldName))
                         {
