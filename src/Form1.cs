@@ -146,14 +146,14 @@ namespace DaldaDor
             dosyakonumu.Text = Directory.GetCurrentDirectory();
         }
         /// <summary>
-        /// True only when a file named exe exists somewhere below fileName and the first match
-        /// found is at least dosyaBoyutu bytes. fileName must be an existing folder, or GetFiles
+        /// True only when a file named exe exists somewhere below folderPath and the first match
+        /// found is at least dosyaBoyutu bytes. folderPath must be an existing folder, or GetFiles
         /// throws. A missing exe also clears the static boyut flag.
         /// </summary>
-        private bool oyunKontrol(string fileName,string exe, int dosyaBoyutu)
+        private bool oyunKontrol(string folderPath,string exe, int dosyaBoyutu)
         {
             
-            string? exePath = Directory.GetFiles(fileName, exe ,SearchOption.AllDirectories).FirstOrDefault();
+            string? exePath = Directory.GetFiles(folderPath, exe ,SearchOption.AllDirectories).FirstOrDefault();
 
             if (string.IsNullOrEmpty(exePath))
             {
@@ -557,12 +557,12 @@ namespace DaldaDor
                 // path relative to hedefKlasor, with "DaldaDor." removed. A name without '/' is
                 // looked up whole, and the prefix is stripped only from the output name:
                 // "DaldaDor.winmm.dll" becomes winmm.dll.
-                int fileToDownload_LastSlashIndex = name.LastIndexOf('/');
+                int lastSlashIndex = name.LastIndexOf('/');
 
-                if (fileToDownload_LastSlashIndex >= 0)
+                if (lastSlashIndex >= 0)
                 {
                     resourceRootFolder = name.Replace("DaldaDor.", "");
-                    resourceName = name.Substring(fileToDownload_LastSlashIndex + 1);
+                    resourceName = name.Substring(lastSlashIndex + 1);
                 }
                 else
                 {
@@ -583,7 +583,7 @@ namespace DaldaDor
                     string outputFileName = "";
                     string cleanedResourceName = resourceName.Replace("DaldaDor.", "");
 
-                    if (fileToDownload_LastSlashIndex >= 0)
+                    if (lastSlashIndex >= 0)
                     {
                         outputFileName = Path.Combine(hedefKlasor, resourceRootFolder);
                         string? dir = Path.GetDirectoryName(outputFileName);
@@ -668,18 +668,18 @@ namespace DaldaDor
         }
 
         /// <summary>
-        /// Clamps V into the bar's range and never moves the bar backwards: with Value at 60, a
+        /// Clamps value into the bar's range and never moves the bar backwards: with Value at 60, a
         /// call with 45 leaves 60. DoEvents lets the bar repaint during the synchronous patching,
         /// and it also lets other queued UI events run inside this call.
         /// </summary>
-        private void SetProgress(int V)
+        private void SetProgress(int value)
         {
-            V = Math.Max(this.progressBar1.Minimum, Math.Min(V, this.progressBar1.Maximum));
-            if (V < this.progressBar1.Value)
+            value = Math.Max(this.progressBar1.Minimum, Math.Min(value, this.progressBar1.Maximum));
+            if (value < this.progressBar1.Value)
             {
-                V = this.progressBar1.Value;
+                value = this.progressBar1.Value;
             }
-            this.progressBar1.Value = V;
+            this.progressBar1.Value = value;
             this.progressBar1.Refresh();
             Application.DoEvents();
         }
