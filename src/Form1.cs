@@ -375,7 +375,7 @@ namespace DaldaDor
             MessageBox.Show("Türkçe yama bu platform için uyumlu değil veya oyun bu platformda bulunmuyor.", "Solmevo Çeviri");
         }
 
-        //Ek linkler III
+        //Ek linkler
         private async Task<string?> GetLinks(string rawUrl, int lineNumber)
         {
             try
@@ -433,7 +433,7 @@ namespace DaldaDor
 
             return null;
         }
-        //Ek linkler III--------------------------------------------------------
+        //Ek linkler--------------------------------------------------------
         private static void catalogUpdater(string path)
         {
             string oldJson = File.ReadAllText(path);
@@ -833,7 +833,7 @@ namespace DaldaDor
 
                                     SetProgress(Math.Min(p40to100 + 10, 85));
 
-                                    // Replacement işlemleri (**)
+                                    // Replacement işlemleri
                                     foreach (AssetReplaceInfo ari in group)
                                     {
                                         string pathIdValue = "";
@@ -961,7 +961,7 @@ namespace DaldaDor
 
                                 SetProgress(Math.Min(p40to100 + 10, 85));
 
-                                // Replacement işlemleri (***)
+                                // Replacement işlemleri
                                 foreach (AssetReplaceInfo ari in group)
                                 {
                                     string pathIdValue = "";
